@@ -12,8 +12,6 @@ public class Movement : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Dividing the whole vector by speed also scales y and z, so with speed 4 a y of 2 becomes
-		// 0.5 each frame.
-		transform.position=new Vector3 (player.transform.position.x,transform.position.y,transform.position.z) /speed ;
+		transform.position=new Vector3 (player.transform.position.x /speed,transform.position.y,transform.position.z);
 	}
 }

@@ -39,7 +39,8 @@ public class LevelTests
     [Fact]
     public void BackgroundFollowsThePlayer()
     {
-        Assert.Contains(" background (-1.6875, ", level.Frame("right"));
+        level.Frame("right");
+        Assert.Contains(" background (-1.625, 2, 5) ", level.Frame("right"));
     }
 
     [Fact]
