@@ -32,14 +32,7 @@ public class playerMovement : MonoBehaviour
         // Jumping is checked separately, so it can combine with walking left or right.
         if (Input.GetKey(KeyCode.UpArrow))
         {
-            if (grounded == true)
-            {
-                // A jump replaces the whole velocity, setting horizontal velocity to zero and
-                // vertical to 6.
-                rigidbody2D.velocity = new Vector2(0f, 6f);
-                  
-            }
-
+            RunJump();
         }
     }
      
@@ -72,5 +65,13 @@ public class playerMovement : MonoBehaviour
             this.GetComponent<SpriteRenderer>().sprite = still[i];
     }
     public void RunJump()
-    { }
+    {
+            if (grounded == true)
+            {
+                // A jump replaces the whole velocity, setting horizontal velocity to zero and
+                // vertical to 6.
+                rigidbody2D.velocity = new Vector2(0f, 6f);
+                  
+            }
+    }
 }
