@@ -39,30 +39,24 @@ public class playerMovement : MonoBehaviour
 
     public void right()
     {
-            int i = 0;
-            this.GetComponent<SpriteRenderer>().sprite = walking[i];
+            this.GetComponent<SpriteRenderer>().sprite = walking[0];
             // Flipping x scale to 1 or -1 faces the sprite right or left.
             transform.localScale = new Vector3(1f, this.transform.localScale.y, this.transform.localScale.z);
-            // i is local and reset each call, so walking[0] is always shown.
-            i = +1;
         
     }
     //"      "          "    "  "
     public void left()
     {
 
-            int i = 0;
-            this.GetComponent<SpriteRenderer>().sprite = walking[i];
+            this.GetComponent<SpriteRenderer>().sprite = walking[0];
             transform.localScale = new Vector3(-1f, this.transform.localScale.y, this.transform.localScale.z);
-            i = +1;
         
     }
     //"      "          "    "  "
     public void stand()
     {
  
-            int i = 0;
-            this.GetComponent<SpriteRenderer>().sprite = still[i];
+            this.GetComponent<SpriteRenderer>().sprite = still[0];
     }
     public void RunJump()
     {
