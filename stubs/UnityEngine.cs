@@ -10,7 +10,7 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             obj.destroyed = true;
-            (obj as Component)?.gameObject.components.Remove((Component)obj);
+            if (obj is Component component) component.gameObject.components.Remove(component);
         }
     }
 
